@@ -1,0 +1,132 @@
+// Stand-in for the Unity engine (UnityEngine), a host that is not rebuilt here: only the members
+// that the scripts in src/ call, doing the least that lets them run.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
+namespace UnityEngine
+{
+	[Serializable]
+	public struct Vector3
+	{
+		public float x;
+		public float y;
+		public float z;
+
+		public Vector3(float x, float y, float z)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+
+		public static float Distance(Vector3 a, Vector3 b)
+		{
+			float dx = a.x - b.x;
+			float dy = a.y - b.y;
+			float dz = a.z - b.z;
+			return (float)Math.Sqrt(dx * dx + dy * dy + dz * dz);
+		}
+
+		public override string ToString()
+		{
+			return string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1})", x, y, z);
+		}
+	}
+
+	public class Transform
+	{
+		public Vector3 position { get; set; }
+	}
+
+	public class Component
+	{
+		public Transform transform { get; internal set; }
+	}
+
+	public class Renderer : Component
+	{
+		public bool enabled { get; set; } = true;
+	}
+
+	public class MonoBehaviour : Component
+	{
+	}
+
+	public class GameObject
+	{
+		internal readonly List<Component> components = new List<Component>();
+
+		/// <summary>
+		/// A new object belongs to the loaded level.
+		/// </summary>
+		public GameObject(string name)
+		{
+			this.name = name;
+			Application.loadedObjects.Add(this);
+		}
+
+		public string name { get; set; }
+
+		public Transform transform { get; } = new Transform();
+
+		public Renderer renderer
+		{
+			get { return (Renderer)components.Find(component => component is Renderer); }
+		}
+
+		/// <summary>
+		/// The first object of the loaded level with that name, or null when there is none.
+		/// </summary>
+		public static GameObject Find(string name)
+		{
+			return Application.loadedObjects.Find(gameObject => gameObject.name == name);
+		}
+	}
+
+	public static class Application
+	{
+		internal static List<GameObject> loadedObjects = new List<GameObject>();
+		private static string levelToLoad;
+
+		/// <summary>
+		/// Marks the level to load; the engine loads it at the next frame.
+		/// </summary>
+		public static void LoadLevel(string name)
+		{
+			levelToLoad = name;
+		}
+	}
+
+	public static class Time
+	{
+		/// <summary>
+		/// Seconds from the first frame to the start of this one.
+		/// </summary>
+		public static float time { get; internal set; }
+	}
+
+	public static class Debug
+	{
+		public static void Log(object message)
+		{
+			Console.WriteLine(message);
+		}
+
+		public static void LogError(object message)
+		{
+			Console.Error.WriteLine(message);
+		}
+	}
+
+	public static class Input
+	{
+		/// <summary>
+		/// There is no input device here, so every axis is at rest.
+		/// </summary>
+		public static float GetAxis(string axisName)
+		{
+			return 0f;
+		}
+	}
+}
