@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -75,6 +76,14 @@ namespace UnityEngine
 			get { return (Renderer)components.Find(component => component is Renderer); }
 		}
 
+		public T AddComponent<T>() where T : Component, new()
+		{
+			T component = new T();
+			component.transform = transform;
+			components.Add(component);
+			return component;
+		}
+
 		/// <summary>
 		/// The first object of the loaded level with that name, or null when there is none.
 		/// </summary>
@@ -84,10 +93,31 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>
+	/// Levels by name and the engine's frame loop, which the host drives one frame at a time.
+	/// </summary>
 	public static class Application
 	{
+		private const float frameTime = 1f / 60f;
+		private static readonly Dictionary<string, Action> levels = new Dictionary<string, Action>();
 		internal static List<GameObject> loadedObjects = new List<GameObject>();
 		private static string levelToLoad;
+
+		/// <summary>
+		/// Whether a level is marked to load at the next frame.
+		/// </summary>
+		public static bool isLoadingLevel
+		{
+			get { return levelToLoad != null; }
+		}
+
+		/// <summary>
+		/// Names a level; build creates its objects each time it is loaded.
+		/// </summary>
+		public static void RegisterLevel(string name, Action build)
+		{
+			levels[name] = build;
+		}
 
 		/// <summary>
 		/// Marks the level to load; the engine loads it at the next frame.
@@ -95,6 +125,39 @@ namespace UnityEngine
 		public static void LoadLevel(string name)
 		{
 			levelToLoad = name;
+		}
+
+		/// <summary>
+		/// One frame: where a level is marked, drops the loaded objects, builds that level and
+		/// calls Start on its behaviours; then calls Update on every behaviour.
+		/// </summary>
+		public static void RunFrame()
+		{
+			if (levelToLoad != null)
+			{
+				Action build = levels[levelToLoad];
+				levelToLoad = null;
+				loadedObjects = new List<GameObject>();
+				build();
+				SendMessage("Start");
+			}
+			SendMessage("Update");
+			Time.time += frameTime;
+		}
+
+		private static void SendMessage(string methodName)
+		{
+			foreach (GameObject gameObject in loadedObjects.ToArray())
+			{
+				foreach (Component component in gameObject.components.ToArray())
+				{
+					MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+					if (component is MonoBehaviour && method != null)
+					{
+						method.Invoke(component, null);
+					}
+				}
+			}
 		}
 	}
 
