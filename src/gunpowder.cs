@@ -85,11 +85,12 @@ public class gunpowder : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Each scene load runs one spec: the first load registers specs, later loads run one and
-	/// reload.
+	/// Each scene load runs one spec: the first load registers specs, later loads tally the spec
+	/// before, whose movement callbacks have played by then, run one and reload.
 	/// </summary>
 	public virtual void Start()
 	{
+		updateTestResults();
 		if (!testsFinished)
 		{
 			if (testsToRun.length == 0)
@@ -99,7 +100,6 @@ public class gunpowder : MonoBehaviour
 			else
 			{
 				runNextTest();
-				updateTestResults();
 				// If the spec queued simulations, the reload waits until Update has played them
 				// all.
 				if (simulationsToRun.length == 0)
@@ -157,7 +157,7 @@ public class gunpowder : MonoBehaviour
 
 	public virtual void runNextTest()
 	{
-		// Set before running so the reload after the last spec only prints totals.
+		// Set before running so the reload after the last spec tallies it and prints totals.
 		if (testsToRun.length == 1)
 		{
 			testsFinished = true;

@@ -15,6 +15,20 @@ public class RunnerTests
 	}
 
 	/// <summary>
+	/// A failing movement callback counts for its own spec, whether it is the last spec or one
+	/// followed by another failing spec.
+	/// </summary>
+	[Fact]
+	public void EveryFailingSpecCountsOnce()
+	{
+		(string log, string errors) = RunInTestLevel<FailingLastMovementSuite>();
+		Assert.Contains("FAIL: 4 tests, 2 failures, 1 pending", log);
+		Assert.Contains("Expected 1 to equal 2", errors);
+		Assert.Contains("Expected player to have position (0.0, 0.0, 0.0) but got (1.9, 0.5, -13.0)", errors);
+		Assert.Contains("FAIL: 2 tests, 2 failures, 0 pending", RunInTestLevel<FailingMovementFirstSuite>().log);
+	}
+
+	/// <summary>
 	/// Runs a suite through the example's level with the runner's statics as at start-up, and
 	/// hands back the log and the error log.
 	/// </summary>
@@ -45,5 +59,32 @@ public class RunnerTests
 			Console.SetError(error);
 		}
 		return (log.ToString(), errorLog.ToString());
+	}
+}
+
+public class FailingLastMovementSuite : gunpowder
+{
+	public override void run()
+	{
+		beforeEach(new CompilerGenerated.ah(() => loadScene("test")));
+		it("fails", new CompilerGenerated.ai(() => expect(1).toEqual(2)));
+		it("is pending");
+		it("passes", new CompilerGenerated.ai(() => expect(1).toEqual(1)));
+		it("moves last", new CompilerGenerated.ai(MoveToNowhere));
+	}
+
+	internal void MoveToNowhere()
+	{
+		_().simulate.movement("forward", 3, new CompilerGenerated.aj(() => expect(_("player")).toHavePosition(0, 0, 0)));
+	}
+}
+
+public class FailingMovementFirstSuite : FailingLastMovementSuite
+{
+	public override void run()
+	{
+		beforeEach(new CompilerGenerated.ah(() => loadScene("test")));
+		it("moves first", new CompilerGenerated.ai(MoveToNowhere));
+		it("fails", new CompilerGenerated.ai(() => expect(1).toEqual(2)));
 	}
 }
