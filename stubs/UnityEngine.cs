@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine), a host that is not rebuilt here: only the members
-// that the scripts in src/ call, doing the least that lets them run.
+// that the scripts in src/ and the example call, with a plain level loader and frame loop in
+// place of the engine's own, doing the least that lets the scripts run.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -133,7 +134,7 @@ namespace UnityEngine
 		/// </summary>
 		public static void RunFrame()
 		{
-			if (levelToLoad != null)
+			if (isLoadingLevel)
 			{
 				Action build = levels[levelToLoad];
 				levelToLoad = null;
