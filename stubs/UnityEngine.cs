@@ -152,10 +152,10 @@ namespace UnityEngine
 			{
 				foreach (Component component in gameObject.components.ToArray())
 				{
-					MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-					if (component is MonoBehaviour && method != null)
+					if (component is MonoBehaviour)
 					{
-						method.Invoke(component, null);
+						MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+						method?.Invoke(component, null);
 					}
 				}
 			}
