@@ -152,6 +152,11 @@ public class gunpowder : MonoBehaviour
 		run();
 		// Added to the pending count already made by it(name), giving the total spec count.
 		testCount = checked(testCount + testsToRun.length);
+		// With no spec to run, Start goes straight to the summary.
+		if (testsToRun.length == 0)
+		{
+			testsFinished = true;
+		}
 		Start();
 	}
 

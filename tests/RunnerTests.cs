@@ -29,6 +29,15 @@ public class RunnerTests
 	}
 
 	/// <summary>
+	/// A suite with pending specs alone ends with its summary.
+	/// </summary>
+	[Fact]
+	public void PendingSpecsAloneEndWithTheSummary()
+	{
+		Assert.Contains("PASS: 2 tests, 0 failures, 2 pending", RunInTestLevel<PendingSuite>().log);
+	}
+
+	/// <summary>
 	/// Runs a suite through the example's level with the runner's statics as at start-up, and
 	/// hands back the log and the error log.
 	/// </summary>
@@ -86,5 +95,14 @@ public class FailingMovementFirstSuite : FailingLastMovementSuite
 		beforeEach(new CompilerGenerated.ah(() => loadScene("test")));
 		it("moves first", new CompilerGenerated.ai(MoveToNowhere));
 		it("fails", new CompilerGenerated.ai(() => expect(1).toEqual(2)));
+	}
+}
+
+public class PendingSuite : gunpowder
+{
+	public override void run()
+	{
+		it("is pending");
+		xit("is skipped", new CompilerGenerated.ai(() => expect(1).toEqual(2)));
 	}
 }
