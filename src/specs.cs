@@ -121,7 +121,7 @@ public class specs : gunpowder
           }));
           this._().simulate.movement("left", 5, new CompilerGenerated.aj(delegate()
           {
-            return expect.Invoke(this._("player")).toHavePosition(1.1f, 0.5f, -14f, 0.5f);
+            return expect.Invoke(this._("player")).toHavePosition(1.1f, 0.5f, -13.5f, 0.5f);
           }));
         }));
       }));
