@@ -4,20 +4,20 @@ namespace CompilerGenerated
 	/// <summary>
 	/// A beforeEach that hands back the result of loadScene.
 	/// </summary>
-	public delegate object ah();
+	public delegate object SceneHook();
 
 	/// <summary>
 	/// A describe, context or it body.
 	/// </summary>
-	public delegate void ai();
+	public delegate void Body();
 
 	/// <summary>
 	/// A spec or movement callback that ends in an expectation.
 	/// </summary>
-	public delegate Matcher aj();
+	public delegate Matcher ExpectationCallback();
 
 	/// <summary>
 	/// A beforeEach that changes a counter and hands back its previous value.
 	/// </summary>
-	public delegate int ak();
+	public delegate int CounterHook();
 }

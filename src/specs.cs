@@ -38,7 +38,7 @@ public class specs : gunpowder
     object hasBox = null;
     object visibleSecondBall = null;
     object hiddenFirstBox = null;
-    describe.Invoke("gunpowder", new CompilerGenerated.ai(new specs.GunpowderSpecs(visibleFirstRenderer, notVisibleSecondRenderer, visibleFirstEnabled, notVisibleSecondEnabled, notHiddenFirstEnabled, visibleFirstBall, notVisibleSecondBall, notHiddenFirstBox, notHiddenFirstRenderer, hiddenSecondRenderer, notBox, notTransform, notVisibleFirstRenderer, notPosition, notVisibleFirstEnabled, hiddenSecondEnabled, this, notVisibleFirstBall, hiddenSecondBox, notHiddenSecondRenderer, notHiddenSecondEnabled, notHiddenSecondBox, hasTransform, visibleSecondRenderer, hiddenFirstRenderer, visibleSecondEnabled, hiddenFirstEnabled, hasPosition, hasBox, visibleSecondBall, hiddenFirstBox).Invoke));
+    describe.Invoke("gunpowder", new CompilerGenerated.Body(new specs.GunpowderSpecs(visibleFirstRenderer, notVisibleSecondRenderer, visibleFirstEnabled, notVisibleSecondEnabled, notHiddenFirstEnabled, visibleFirstBall, notVisibleSecondBall, notHiddenFirstBox, notHiddenFirstRenderer, hiddenSecondRenderer, notBox, notTransform, notVisibleFirstRenderer, notPosition, notVisibleFirstEnabled, hiddenSecondEnabled, this, notVisibleFirstBall, hiddenSecondBox, notHiddenSecondRenderer, notHiddenSecondEnabled, notHiddenSecondBox, hasTransform, visibleSecondRenderer, hiddenFirstRenderer, visibleSecondEnabled, hiddenFirstEnabled, hasPosition, hasBox, visibleSecondBall, hiddenFirstBox).Invoke));
   }
   public override void Main()
   {
@@ -59,7 +59,7 @@ public class specs : gunpowder
   internal void pendingTests()
   {
     this.it("will test something");
-    this.xit("is failing", new CompilerGenerated.ai(delegate()
+    this.xit("is failing", new CompilerGenerated.Body(delegate()
     {
       expect.Invoke(match.Invoke(1).toEqual(5)).toPass();
     }));
@@ -68,44 +68,44 @@ public class specs : gunpowder
   {
     // GameObject.Find returns the first active object with that name, or null when there is none.
     // The lookup must equal the real box and must not equal the ball.
-    this.it("can find the game object", new CompilerGenerated.ai(delegate()
+    this.it("can find the game object", new CompilerGenerated.Body(delegate()
     {
       expect.Invoke(match.Invoke(this._("box")).toEqual(UnityEngine.GameObject.Find("box"))).toPass();
       expect.Invoke(match.Invoke(this._("box")).toEqual(UnityEngine.GameObject.Find("ball"))).toFail();
     }));
-    describe.Invoke("simulate", new CompilerGenerated.ai(delegate()
+    describe.Invoke("simulate", new CompilerGenerated.Body(delegate()
     {
-      describe.Invoke("movement", new CompilerGenerated.ai(delegate()
+      describe.Invoke("movement", new CompilerGenerated.Body(delegate()
       {
         // The four single moves are consistent with a start near (1.6, 0.5, -13). Forward and
         // backward change only x, by ±0.5 (2.1 and 1.1). Right and left change only z (-12.5 and
         // -13.5).
-        this.it("moves forward", new CompilerGenerated.ai(delegate()
+        this.it("moves forward", new CompilerGenerated.Body(delegate()
         {
           // The position check is passed as a callback to run after the movement, and is not
           // checked right after the call returns.
-          this._().simulate.movement("forward", 5, new CompilerGenerated.aj(delegate()
+          this._().simulate.movement("forward", 5, new CompilerGenerated.ExpectationCallback(delegate()
           {
             return expect.Invoke(this._("player")).toHavePosition(2.1f, 0.5f, -13f, 0.5f);
           }));
         }));
-        this.it("moves backwards", new CompilerGenerated.ai(delegate()
+        this.it("moves backwards", new CompilerGenerated.Body(delegate()
         {
-          this._().simulate.movement("backward", 5, new CompilerGenerated.aj(delegate()
+          this._().simulate.movement("backward", 5, new CompilerGenerated.ExpectationCallback(delegate()
           {
             return expect.Invoke(this._("player")).toHavePosition(1.1f, 0.5f, -13f, 0.5f);
           }));
         }));
-        this.it("moves right", new CompilerGenerated.ai(delegate()
+        this.it("moves right", new CompilerGenerated.Body(delegate()
         {
-          this._().simulate.movement("right", 5, new CompilerGenerated.aj(delegate()
+          this._().simulate.movement("right", 5, new CompilerGenerated.ExpectationCallback(delegate()
           {
             return expect.Invoke(this._("player")).toHavePosition(1.6f, 0.5f, -12.5f, 0.5f);
           }));
         }));
-        this.it("moves left", new CompilerGenerated.ai(delegate()
+        this.it("moves left", new CompilerGenerated.Body(delegate()
         {
-          this._().simulate.movement("left", 5, new CompilerGenerated.aj(delegate()
+          this._().simulate.movement("left", 5, new CompilerGenerated.ExpectationCallback(delegate()
           {
             return expect.Invoke(this._("player")).toHavePosition(1.6f, 0.5f, -13.5f, 0.5f);
           }));
@@ -113,27 +113,27 @@ public class specs : gunpowder
         // The second movement continues from where the first one ended, because the scene is only
         // reloaded between tests. The x of 1.1 from the backward move is expected to carry over
         // into the left move's check.
-        this.it("can run multiple movements in a single test", new CompilerGenerated.ai(delegate()
+        this.it("can run multiple movements in a single test", new CompilerGenerated.Body(delegate()
         {
-          this._().simulate.movement("backward", 5, new CompilerGenerated.aj(delegate()
+          this._().simulate.movement("backward", 5, new CompilerGenerated.ExpectationCallback(delegate()
           {
             return expect.Invoke(this._("player")).toHavePosition(1.1f, 0.5f, -13f, 0.5f);
           }));
-          this._().simulate.movement("left", 5, new CompilerGenerated.aj(delegate()
+          this._().simulate.movement("left", 5, new CompilerGenerated.ExpectationCallback(delegate()
           {
             return expect.Invoke(this._("player")).toHavePosition(1.1f, 0.5f, -13.5f, 0.5f);
           }));
         }));
       }));
     }));
-    describe.Invoke("actions", new CompilerGenerated.ai(delegate()
+    describe.Invoke("actions", new CompilerGenerated.Body(delegate()
     {
-      describe.Invoke("moveTo", new CompilerGenerated.ai(this.moveToTests));
+      describe.Invoke("moveTo", new CompilerGenerated.Body(this.moveToTests));
     }));
   }
   internal void moveToTests()
   {
-    this.it("moves the object to the correct location", new CompilerGenerated.ai(delegate()
+    this.it("moves the object to the correct location", new CompilerGenerated.Body(delegate()
     {
       // Coordinates are read back one axis at a time through dynamic property access and compared
       // exactly against 0, 3 and 2.
@@ -145,14 +145,14 @@ public class specs : gunpowder
   }
   internal void toBeTruthyTests()
   {
-    this.it("is true", new CompilerGenerated.ai(delegate()
+    this.it("is true", new CompilerGenerated.Body(delegate()
     {
       // Each matcher is checked from both sides: toPass on the input that should match and toFail
       // on the one that should not, so a matcher that always passes or always fails is caught.
       expect.Invoke(match.Invoke(true).toBeTruthy()).toPass();
       expect.Invoke(match.Invoke(false).toBeTruthy()).toFail();
     }));
-    this.it("is not true", new CompilerGenerated.ai(delegate()
+    this.it("is not true", new CompilerGenerated.Body(delegate()
     {
       expect.Invoke(match.Invoke(false).not().toBeTruthy()).toPass();
       expect.Invoke(match.Invoke(true).not().toBeTruthy()).toFail();
@@ -160,12 +160,12 @@ public class specs : gunpowder
   }
   internal void toBeFalsyTests()
   {
-    this.it("is false", new CompilerGenerated.ai(delegate()
+    this.it("is false", new CompilerGenerated.Body(delegate()
     {
       expect.Invoke(match.Invoke(false).toBeFalsy()).toPass();
       expect.Invoke(match.Invoke(true).toBeFalsy()).toFail();
     }));
-    this.it("is not false", new CompilerGenerated.ai(delegate()
+    this.it("is not false", new CompilerGenerated.Body(delegate()
     {
       expect.Invoke(match.Invoke(true).not().toBeFalsy()).toPass();
       expect.Invoke(match.Invoke(false).not().toBeFalsy()).toFail();
@@ -173,13 +173,13 @@ public class specs : gunpowder
   }
   internal void toExistTests()
   {
-    this.it("is null", new CompilerGenerated.ai(delegate()
+    this.it("is null", new CompilerGenerated.Body(delegate()
     {
       // Null must fail toExist and pass not().toExist.
       expect.Invoke(match.Invoke(null).not().toExist()).toPass();
       expect.Invoke(match.Invoke(null).toExist()).toFail();
     }));
-    this.it("exists in scene", new CompilerGenerated.ai(delegate()
+    this.it("exists in scene", new CompilerGenerated.Body(delegate()
     {
       // The box loaded by the scene must exist. This also depends on the scene-loading beforeEach.
       expect.Invoke(match.Invoke(this._("box")).toExist()).toPass();
@@ -188,12 +188,12 @@ public class specs : gunpowder
   }
   internal void toEqualTests()
   {
-    this.it("equals", new CompilerGenerated.ai(delegate()
+    this.it("equals", new CompilerGenerated.Body(delegate()
     {
       expect.Invoke(match.Invoke(1).toEqual(1)).toPass();
       expect.Invoke(match.Invoke(1).toEqual(3)).toFail();
     }));
-    this.it("does not equal", new CompilerGenerated.ai(delegate()
+    this.it("does not equal", new CompilerGenerated.Body(delegate()
     {
       // not().toEqual must pass on values that differ (3 against 1) and fail on values that are
       // equal.
@@ -207,7 +207,7 @@ public class specs : gunpowder
   /// </summary>
   internal void resettingSceneTests()
   {
-    context.Invoke("a test finishes", new CompilerGenerated.ai(delegate()
+    context.Invoke("a test finishes", new CompilerGenerated.Body(delegate()
     {
       specs.StartPositions positions = new specs.StartPositions();
       // Stored untyped: the dynamic property read hands back the position as an object, and
@@ -216,10 +216,10 @@ public class specs : gunpowder
       positions.ballPosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(this._("ball").getGameObject(), "transform"), "position");
       // This test only moves the objects and asserts nothing. Its effect must be gone before the
       // next test for ResetCheck to pass.
-      this.it("moves the objects", new CompilerGenerated.ai(this.moveObjects));
+      this.it("moves the objects", new CompilerGenerated.Body(this.moveObjects));
       // Must be declared after "moves the objects", because the reset is only meaningful when it
       // runs after that test.
-      this.it("resets the objects", new CompilerGenerated.ai(new specs.ResetCheck(this, positions).Invoke));
+      this.it("resets the objects", new CompilerGenerated.Body(new specs.ResetCheck(this, positions).Invoke));
     }));
   }
   /// <summary>
@@ -245,17 +245,17 @@ public class specs : gunpowder
     counter.count = 0;
     // Outermost hook of the counter tests; it runs once before every test below, including the
     // nested ones.
-    this.beforeEach.Invoke(new CompilerGenerated.ak(new specs.IncrementCount(counter).Invoke));
+    this.beforeEach.Invoke(new CompilerGenerated.CounterHook(new specs.IncrementCount(counter).Invoke));
     // Expects 1 because only this block's increment has run (0 + 1).
-    this.it("increments the number", new CompilerGenerated.aj(new specs.ExpectCountOne(this, counter).Invoke));
+    this.it("increments the number", new CompilerGenerated.ExpectationCallback(new specs.ExpectCountOne(this, counter).Invoke));
     // Hooks registered inside this describe apply only to the tests nested in it, which is why its
     // expected values differ from the sibling context's.
-    describe.Invoke("nested beforeEach", new CompilerGenerated.ai(new specs.NestedBeforeEachSpecs(this, counter).Invoke));
+    describe.Invoke("nested beforeEach", new CompilerGenerated.Body(new specs.NestedBeforeEachSpecs(this, counter).Invoke));
     // This context sees the outer increment plus its own; it does not see the sibling describe's
     // decrements.
-    context.Invoke("another nested beforeEach", new CompilerGenerated.ai(new specs.DoubleIncrementSpecs(this, counter).Invoke));
+    context.Invoke("another nested beforeEach", new CompilerGenerated.Body(new specs.DoubleIncrementSpecs(this, counter).Invoke));
     // Expects 3: the total of 2 left by the context's test, plus this block's own increment.
-    this.it("increments the number again", new CompilerGenerated.aj(new specs.ExpectCountThree(this, counter).Invoke));
+    this.it("increments the number again", new CompilerGenerated.ExpectationCallback(new specs.ExpectCountThree(this, counter).Invoke));
   }
   [System.Serializable]
   internal class StartPositions
@@ -362,8 +362,8 @@ public class specs : gunpowder
     }
     public void Invoke()
     {
-      this.spec.it("has the correct position", new CompilerGenerated.ai(new specs.HasPositionTest(this.hasTransform, this.hasPosition, this.spec, this.hasBox).Invoke));
-      this.spec.it("does not have the correct position", new CompilerGenerated.ai(new specs.NotHasPositionTest(this.spec, this.notBox, this.notTransform, this.notPosition).Invoke));
+      this.spec.it("has the correct position", new CompilerGenerated.Body(new specs.HasPositionTest(this.hasTransform, this.hasPosition, this.spec, this.hasBox).Invoke));
+      this.spec.it("does not have the correct position", new CompilerGenerated.Body(new specs.NotHasPositionTest(this.spec, this.notBox, this.notTransform, this.notPosition).Invoke));
     }
   }
   [System.Serializable]
@@ -500,8 +500,8 @@ public class specs : gunpowder
     /// </summary>
     public void Invoke()
     {
-      this.spec.it("is visible", new CompilerGenerated.ai(new specs.VisibleTest(this.visibleSecondRenderer, this.visibleSecondEnabled, this.visibleSecondBall, this.visibleFirstBall, this.visibleFirstRenderer, this.visibleFirstEnabled, this.spec).Invoke));
-      this.spec.it("is not visible", new CompilerGenerated.ai(new specs.NotVisibleTest(this.notVisibleFirstBall, this.spec, this.notVisibleFirstRenderer, this.notVisibleFirstEnabled, this.notVisibleSecondRenderer, this.notVisibleSecondEnabled, this.notVisibleSecondBall).Invoke));
+      this.spec.it("is visible", new CompilerGenerated.Body(new specs.VisibleTest(this.visibleSecondRenderer, this.visibleSecondEnabled, this.visibleSecondBall, this.visibleFirstBall, this.visibleFirstRenderer, this.visibleFirstEnabled, this.spec).Invoke));
+      this.spec.it("is not visible", new CompilerGenerated.Body(new specs.NotVisibleTest(this.notVisibleFirstBall, this.spec, this.notVisibleFirstRenderer, this.notVisibleFirstEnabled, this.notVisibleSecondRenderer, this.notVisibleSecondEnabled, this.notVisibleSecondBall).Invoke));
     }
   }
   [System.Serializable]
@@ -634,8 +634,8 @@ public class specs : gunpowder
     /// </summary>
     public void Invoke()
     {
-      this.spec.it("is hidden", new CompilerGenerated.ai(new specs.HiddenTest(this.hiddenSecondRenderer, this.spec, this.hiddenSecondBox, this.hiddenFirstBox, this.hiddenSecondEnabled, this.hiddenFirstRenderer, this.hiddenFirstEnabled).Invoke));
-      this.spec.it("is not hidden", new CompilerGenerated.ai(new specs.NotHiddenTest(this.spec, this.notHiddenFirstBox, this.notHiddenSecondBox, this.notHiddenFirstRenderer, this.notHiddenFirstEnabled, this.notHiddenSecondEnabled, this.notHiddenSecondRenderer).Invoke));
+      this.spec.it("is hidden", new CompilerGenerated.Body(new specs.HiddenTest(this.hiddenSecondRenderer, this.spec, this.hiddenSecondBox, this.hiddenFirstBox, this.hiddenSecondEnabled, this.hiddenFirstRenderer, this.hiddenFirstEnabled).Invoke));
+      this.spec.it("is not hidden", new CompilerGenerated.Body(new specs.NotHiddenTest(this.spec, this.notHiddenFirstBox, this.notHiddenSecondBox, this.notHiddenFirstRenderer, this.notHiddenFirstEnabled, this.notHiddenSecondEnabled, this.notHiddenSecondRenderer).Invoke));
     }
   }
   [System.Serializable]
@@ -712,13 +712,13 @@ public class specs : gunpowder
     /// </summary>
     public void Invoke()
     {
-      this.spec.describe.Invoke("toBeTruthy", new CompilerGenerated.ai(this.spec.toBeTruthyTests));
-      this.spec.describe.Invoke("toBeFalsy", new CompilerGenerated.ai(this.spec.toBeFalsyTests));
-      this.spec.describe.Invoke("toExist", new CompilerGenerated.ai(this.spec.toExistTests));
-      this.spec.describe.Invoke("toEqual", new CompilerGenerated.ai(this.spec.toEqualTests));
-      this.spec.describe.Invoke("toHavePosition", new CompilerGenerated.ai(new specs.ToHavePositionSpecs(this.hasTransform, this.hasPosition, this.notTransform, this.notPosition, this.spec, this.notBox, this.hasBox).Invoke));
-      this.spec.describe.Invoke("toBeVisible", new CompilerGenerated.ai(new specs.ToBeVisibleSpecs(this.visibleFirstRenderer, this.notVisibleFirstEnabled, this.notVisibleSecondBall, this.visibleFirstBall, this.spec, this.visibleSecondRenderer, this.notVisibleSecondEnabled, this.visibleFirstEnabled, this.visibleSecondBall, this.notVisibleFirstRenderer, this.visibleSecondEnabled, this.notVisibleFirstBall, this.notVisibleSecondRenderer).Invoke));
-      this.spec.describe.Invoke("toBeHidden", new CompilerGenerated.ai(new specs.ToBeHiddenSpecs(this.hiddenSecondEnabled, this.notHiddenFirstBox, this.notHiddenSecondRenderer, this.notHiddenSecondBox, this.hiddenFirstRenderer, this.notHiddenFirstEnabled, this.hiddenFirstBox, this.notHiddenSecondEnabled, this.hiddenSecondRenderer, this.spec, this.hiddenFirstEnabled, this.hiddenSecondBox, this.notHiddenFirstRenderer).Invoke));
+      this.spec.describe.Invoke("toBeTruthy", new CompilerGenerated.Body(this.spec.toBeTruthyTests));
+      this.spec.describe.Invoke("toBeFalsy", new CompilerGenerated.Body(this.spec.toBeFalsyTests));
+      this.spec.describe.Invoke("toExist", new CompilerGenerated.Body(this.spec.toExistTests));
+      this.spec.describe.Invoke("toEqual", new CompilerGenerated.Body(this.spec.toEqualTests));
+      this.spec.describe.Invoke("toHavePosition", new CompilerGenerated.Body(new specs.ToHavePositionSpecs(this.hasTransform, this.hasPosition, this.notTransform, this.notPosition, this.spec, this.notBox, this.hasBox).Invoke));
+      this.spec.describe.Invoke("toBeVisible", new CompilerGenerated.Body(new specs.ToBeVisibleSpecs(this.visibleFirstRenderer, this.notVisibleFirstEnabled, this.notVisibleSecondBall, this.visibleFirstBall, this.spec, this.visibleSecondRenderer, this.notVisibleSecondEnabled, this.visibleFirstEnabled, this.visibleSecondBall, this.notVisibleFirstRenderer, this.visibleSecondEnabled, this.notVisibleFirstBall, this.notVisibleSecondRenderer).Invoke));
+      this.spec.describe.Invoke("toBeHidden", new CompilerGenerated.Body(new specs.ToBeHiddenSpecs(this.hiddenSecondEnabled, this.notHiddenFirstBox, this.notHiddenSecondRenderer, this.notHiddenSecondBox, this.hiddenFirstRenderer, this.notHiddenFirstEnabled, this.hiddenFirstBox, this.notHiddenSecondEnabled, this.hiddenSecondRenderer, this.spec, this.hiddenFirstEnabled, this.hiddenSecondBox, this.notHiddenFirstRenderer).Invoke));
     }
   }
   [System.Serializable]
@@ -862,8 +862,8 @@ public class specs : gunpowder
     /// </summary>
     public void Invoke()
     {
-      this.spec.beforeEach.Invoke(new CompilerGenerated.ak(new specs.DecrementCountAgain(this.counter).Invoke));
-      this.spec.it("increments and double decrements the number", new CompilerGenerated.aj(new specs.ExpectCountZero(this.spec, this.counter).Invoke));
+      this.spec.beforeEach.Invoke(new CompilerGenerated.CounterHook(new specs.DecrementCountAgain(this.counter).Invoke));
+      this.spec.it("increments and double decrements the number", new CompilerGenerated.ExpectationCallback(new specs.ExpectCountZero(this.spec, this.counter).Invoke));
     }
   }
   [System.Serializable]
@@ -882,11 +882,11 @@ public class specs : gunpowder
     /// </summary>
     public void Invoke()
     {
-      this.spec.beforeEach.Invoke(new CompilerGenerated.ak(new specs.DecrementCount(this.counter).Invoke));
+      this.spec.beforeEach.Invoke(new CompilerGenerated.CounterHook(new specs.DecrementCount(this.counter).Invoke));
       // Running total here: 1 from the previous test, then +1 and -1, which leaves 1. The name
       // describes this test's hooks, not the absolute value.
-      this.spec.it("increments and decrements the number", new CompilerGenerated.aj(new specs.ExpectCountOneAfterDecrement(this.spec, this.counter).Invoke));
-      this.spec.describe.Invoke("another nested beforeEach", new CompilerGenerated.ai(new specs.DoubleDecrementSpecs(this.spec, this.counter).Invoke));
+      this.spec.it("increments and decrements the number", new CompilerGenerated.ExpectationCallback(new specs.ExpectCountOneAfterDecrement(this.spec, this.counter).Invoke));
+      this.spec.describe.Invoke("another nested beforeEach", new CompilerGenerated.Body(new specs.DoubleDecrementSpecs(this.spec, this.counter).Invoke));
     }
   }
   [System.Serializable]
@@ -939,8 +939,8 @@ public class specs : gunpowder
     /// </summary>
     public void Invoke()
     {
-      this.spec.beforeEach.Invoke(new CompilerGenerated.ak(new specs.IncrementCountAgain(this.counter).Invoke));
-      this.spec.it("double increments the number", new CompilerGenerated.aj(new specs.ExpectCountTwo(this.counter, this.spec).Invoke));
+      this.spec.beforeEach.Invoke(new CompilerGenerated.CounterHook(new specs.IncrementCountAgain(this.counter).Invoke));
+      this.spec.it("double increments the number", new CompilerGenerated.ExpectationCallback(new specs.ExpectCountTwo(this.counter, this.spec).Invoke));
     }
   }
   [System.Serializable]
@@ -1038,17 +1038,17 @@ public class specs : gunpowder
       // Registered before any describe so that every test in every nested block starts from a
       // freshly loaded "test" scene. The selector, movement, moveTo, visibility and reset tests
       // all depend on the box, ball and player being back at their scene positions.
-      this.spec.beforeEach.Invoke(new CompilerGenerated.ah(this.spec.loadTestScene));
-      this.spec.describe.Invoke("pending tests", new CompilerGenerated.ai(this.spec.pendingTests));
-      this.spec.describe.Invoke("selector", new CompilerGenerated.ai(this.spec.selectorTests));
-      this.spec.describe.Invoke("matchers", new CompilerGenerated.ai(new specs.MatcherSpecs(this.spec, this.visibleFirstRenderer, this.notVisibleSecondRenderer, this.visibleFirstEnabled, this.notVisibleSecondEnabled, this.notHiddenFirstEnabled, this.visibleFirstBall, this.notVisibleSecondBall, this.notHiddenFirstBox, this.notHiddenFirstRenderer, this.hiddenSecondRenderer, this.notTransform, this.notVisibleFirstRenderer, this.notPosition, this.notVisibleFirstEnabled, this.hiddenSecondEnabled, this.notBox, this.notVisibleFirstBall, this.hiddenSecondBox, this.notHiddenSecondRenderer, this.notHiddenSecondEnabled, this.notHiddenSecondBox, this.hasTransform, this.visibleSecondRenderer, this.hiddenFirstRenderer, this.visibleSecondEnabled, this.hiddenFirstEnabled, this.hasPosition, this.hasBox, this.visibleSecondBall, this.hiddenFirstBox).Invoke));
+      this.spec.beforeEach.Invoke(new CompilerGenerated.SceneHook(this.spec.loadTestScene));
+      this.spec.describe.Invoke("pending tests", new CompilerGenerated.Body(this.spec.pendingTests));
+      this.spec.describe.Invoke("selector", new CompilerGenerated.Body(this.spec.selectorTests));
+      this.spec.describe.Invoke("matchers", new CompilerGenerated.Body(new specs.MatcherSpecs(this.spec, this.visibleFirstRenderer, this.notVisibleSecondRenderer, this.visibleFirstEnabled, this.notVisibleSecondEnabled, this.notHiddenFirstEnabled, this.visibleFirstBall, this.notVisibleSecondBall, this.notHiddenFirstBox, this.notHiddenFirstRenderer, this.hiddenSecondRenderer, this.notTransform, this.notVisibleFirstRenderer, this.notPosition, this.notVisibleFirstEnabled, this.hiddenSecondEnabled, this.notBox, this.notVisibleFirstBall, this.hiddenSecondBox, this.notHiddenSecondRenderer, this.notHiddenSecondEnabled, this.notHiddenSecondBox, this.hasTransform, this.visibleSecondRenderer, this.hiddenFirstRenderer, this.visibleSecondEnabled, this.hiddenFirstEnabled, this.hasPosition, this.hasBox, this.visibleSecondBall, this.hiddenFirstBox).Invoke));
       // Must stay inside this block so the top-level scene-loading beforeEach also covers the
       // reset tests; ResetCheck passes only if the scene is reloaded between "moves the objects"
       // and "resets the objects".
-      this.spec.describe.Invoke("resetting the scene", new CompilerGenerated.ai(this.spec.resettingSceneTests));
+      this.spec.describe.Invoke("resetting the scene", new CompilerGenerated.Body(this.spec.resettingSceneTests));
       // The counter tests come last. Their expected values depend only on the order of their own
       // tests, not on anything registered before them.
-      this.spec.describe.Invoke("beforeEach", new CompilerGenerated.ai(this.spec.beforeEachTests));
+      this.spec.describe.Invoke("beforeEach", new CompilerGenerated.Body(this.spec.beforeEachTests));
     }
   }
 }

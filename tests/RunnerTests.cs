@@ -75,16 +75,16 @@ public class FailingLastMovementSuite : gunpowder
 {
 	public override void run()
 	{
-		beforeEach(new CompilerGenerated.ah(() => loadScene("test")));
-		it("fails", new CompilerGenerated.ai(() => expect(1).toEqual(2)));
+		beforeEach(new CompilerGenerated.SceneHook(() => loadScene("test")));
+		it("fails", new CompilerGenerated.Body(() => expect(1).toEqual(2)));
 		it("is pending");
-		it("passes", new CompilerGenerated.ai(() => expect(1).toEqual(1)));
-		it("moves last", new CompilerGenerated.ai(MoveToNowhere));
+		it("passes", new CompilerGenerated.Body(() => expect(1).toEqual(1)));
+		it("moves last", new CompilerGenerated.Body(MoveToNowhere));
 	}
 
 	internal void MoveToNowhere()
 	{
-		_().simulate.movement("forward", 3, new CompilerGenerated.aj(() => expect(_("player")).toHavePosition(0, 0, 0)));
+		_().simulate.movement("forward", 3, new CompilerGenerated.ExpectationCallback(() => expect(_("player")).toHavePosition(0, 0, 0)));
 	}
 }
 
@@ -92,9 +92,9 @@ public class FailingMovementFirstSuite : FailingLastMovementSuite
 {
 	public override void run()
 	{
-		beforeEach(new CompilerGenerated.ah(() => loadScene("test")));
-		it("moves first", new CompilerGenerated.ai(MoveToNowhere));
-		it("fails", new CompilerGenerated.ai(() => expect(1).toEqual(2)));
+		beforeEach(new CompilerGenerated.SceneHook(() => loadScene("test")));
+		it("moves first", new CompilerGenerated.Body(MoveToNowhere));
+		it("fails", new CompilerGenerated.Body(() => expect(1).toEqual(2)));
 	}
 }
 
@@ -103,6 +103,6 @@ public class PendingSuite : gunpowder
 	public override void run()
 	{
 		it("is pending");
-		xit("is skipped", new CompilerGenerated.ai(() => expect(1).toEqual(2)));
+		xit("is skipped", new CompilerGenerated.Body(() => expect(1).toEqual(2)));
 	}
 }
