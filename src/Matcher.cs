@@ -71,24 +71,18 @@ public class Matcher
 	
 	public virtual  Matcher toExist()
 	{
-		bool exists;
 		// Both a real null and a Null placeholder count as not existing.
-		bool __condition__ = this._actual != null;
-		if (__condition__)
-		{
-			__condition__ = UnityRuntimeServices.GetTypeOf(_actual) != typeof(Null);
-		}
-		exists = __condition__;
+		bool exists = this._actual != null && UnityRuntimeServices.GetTypeOf(_actual) != typeof(Null);
 		if (System.Convert.ToBoolean(_negate))
 		{
 			if (exists)
 			{
-				failed(((((("Expected " + this._actual) + " not to exist")))));
+				failed("Expected " + this._actual + " not to exist");
 			}
 		}
 		else if (!exists)
 		{
-			failed(((((("Expected " + this._actual) + " to exist")))));
+			failed("Expected " + this._actual + " to exist");
 		}
 		return this;
 	}
@@ -100,12 +94,12 @@ public class Matcher
 			// Only a value equal to true counts as truthy; any other non-null value fails.
 			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this._actual, true))
 			{
-				failed(((((("Expected " + this._actual) + " not to be truthy")))));
+				failed("Expected " + this._actual + " not to be truthy");
 			}
 		}
 		else if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this._actual, true))
 		{
-			failed(((((("Expected " + this._actual) + " to be truthy")))));
+			failed("Expected " + this._actual + " to be truthy");
 		}
 		return this;
 	}
@@ -116,12 +110,12 @@ public class Matcher
 		{
 			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this._actual, false))
 			{
-				failed(((((("Expected " + this._actual) + " not to be falsy")))));
+				failed("Expected " + this._actual + " not to be falsy");
 			}
 		}
 		else if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this._actual, false))
 		{
-			failed(((((("Expected " + this._actual) + " to be falsy")))));
+			failed("Expected " + this._actual + " to be falsy");
 		}
 		return this;
 	}
@@ -132,12 +126,12 @@ public class Matcher
 		{
 			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this._actual, expected))
 			{
-				failed(((((((("Expected " + this._actual) + " not to equal ") + expected))))));
+				failed("Expected " + this._actual + " not to equal " + expected);
 			}
 		}
 		else if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this._actual, expected))
 		{
-			failed(((((((("Expected " + this._actual) + " to equal ") + expected))))));
+			failed("Expected " + this._actual + " to equal " + expected);
 		}
 		return this;
 	}
@@ -147,7 +141,7 @@ public class Matcher
 	/// </summary>
 	public virtual  Matcher toHavePosition(object expectedX, object expectedY, object expectedZ)
 	{
-		return toHavePosition(expectedX, expectedY, expectedZ, (float)0);
+		return toHavePosition(expectedX, expectedY, expectedZ, 0f);
 	}
 	
 	/// <summary>
@@ -160,14 +154,14 @@ public class Matcher
 		Vector3 expectedPosition = new Vector3(System.Convert.ToSingle(expectedX), System.Convert.ToSingle(expectedY), System.Convert.ToSingle(expectedZ));
 		if (System.Convert.ToBoolean(_negate))
 		{
-			if (Vector3.Distance(((UnityEngine.Vector3)(actualPosition)), expectedPosition) <= System.Convert.ToSingle(within))
+			if (Vector3.Distance((Vector3)actualPosition, expectedPosition) <= System.Convert.ToSingle(within))
 			{
-				failed(((((((("Expected " + UnityRuntimeServices.GetProperty(this._actual, "name")) + " not to have position ") + expectedPosition) + " but got ") + actualPosition))));
+				failed("Expected " + UnityRuntimeServices.GetProperty(this._actual, "name") + " not to have position " + expectedPosition + " but got " + actualPosition);
 			}
 		}
-		else if (Vector3.Distance(((UnityEngine.Vector3)(actualPosition)), expectedPosition) > System.Convert.ToSingle(within))
+		else if (Vector3.Distance((Vector3)actualPosition, expectedPosition) > System.Convert.ToSingle(within))
 		{
-			failed(((((((("Expected " + UnityRuntimeServices.GetProperty(this._actual, "name")) + " to have position ") + expectedPosition) + " but got ") + actualPosition))));
+			failed("Expected " + UnityRuntimeServices.GetProperty(this._actual, "name") + " to have position " + expectedPosition + " but got " + actualPosition);
 		}
 		return this;
 	}
@@ -179,12 +173,12 @@ public class Matcher
 			// Visibility means the renderer is enabled, not whether the object is on screen.
 			if (System.Convert.ToBoolean(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this._actual, "renderer"), "enabled")))
 			{
-				failed(((((("Expected " + UnityRuntimeServices.GetProperty(this._actual, "name")) + " not to be visible")))));
+				failed("Expected " + UnityRuntimeServices.GetProperty(this._actual, "name") + " not to be visible");
 			}
 		}
 		else if (!System.Convert.ToBoolean(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this._actual, "renderer"), "enabled")))
 		{
-			failed(((((("Expected " + UnityRuntimeServices.GetProperty(this._actual, "name")) + " to be visible")))));
+			failed("Expected " + UnityRuntimeServices.GetProperty(this._actual, "name") + " to be visible");
 		}
 		return this;
 	}
@@ -195,12 +189,12 @@ public class Matcher
 		{
 			if (!System.Convert.ToBoolean(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this._actual, "renderer"), "enabled")))
 			{
-				failed(((((("Expected " + UnityRuntimeServices.GetProperty(this._actual, "name")) + " not to be hidden")))));
+				failed("Expected " + UnityRuntimeServices.GetProperty(this._actual, "name") + " not to be hidden");
 			}
 		}
 		else if (System.Convert.ToBoolean(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this._actual, "renderer"), "enabled")))
 		{
-			failed(((((("Expected " + UnityRuntimeServices.GetProperty(this._actual, "name")) + " to be hidden")))));
+			failed("Expected " + UnityRuntimeServices.GetProperty(this._actual, "name") + " to be hidden");
 		}
 		return this;
 	}
