@@ -15,7 +15,7 @@ public class Selector
 	public Selector(object selector)
 	{
 		simulate = new Simulate();
-		this._gameObject = GameObject.Find(((string)(selector)));
+		this._gameObject = GameObject.Find((string)selector);
 	}
 	
 	public virtual void moveTo(object x, object y, object z)
@@ -23,9 +23,9 @@ public class Selector
 		Vector3 position = new Vector3(System.Convert.ToSingle(x), System.Convert.ToSingle(y), System.Convert.ToSingle(z));
 		// transform is read, its position set, then written back so the value-type change reaches
 		// the real object.
-		object __obj__ = UnityRuntimeServices.GetProperty(_gameObject, "transform");
-		Boo.Lang.Runtime.RuntimeServices.SetProperty(__obj__, "position", position);
-		UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(_gameObject, "transform", __obj__) });
+		object transform = UnityRuntimeServices.GetProperty(_gameObject, "transform");
+		Boo.Lang.Runtime.RuntimeServices.SetProperty(transform, "position", position);
+		UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(_gameObject, "transform", transform) });
 	}
 	
 	[Boo.Lang.DuckTyped()]
