@@ -75,7 +75,7 @@ public class gunpowder : MonoBehaviour
 		testsToRun.Push(
 		new Hash
 		{
-			{ "befores", new UnityScript.Lang.Array((IEnumerable)beforesToRun) },
+			{ "befores", new UnityScript.Lang.Array(beforesToRun) },
 			{ "test", func }
 		});
 	}
