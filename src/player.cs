@@ -12,15 +12,15 @@ public class player : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		// Vertical input moves along x and Horizontal along z; the variable names are the reverse.
-		float horizMovement = gunpowder.Input.GetAxis("Vertical");
-		float vertMovement = gunpowder.Input.GetAxis("Horizontal");
+		// Vertical input moves along x and Horizontal along z.
+		float vertMovement = gunpowder.Input.GetAxis("Vertical");
+		float horizMovement = gunpowder.Input.GetAxis("Horizontal");
 		// Position is a value copy, so each change is written back to the transform.
 		Vector3 position = this.transform.position;
-		position.x += horizMovement;
+		position.x += vertMovement;
 		this.transform.position = position;
 		position = this.transform.position;
-		position.z += vertMovement;
+		position.z += horizMovement;
 		this.transform.position = position;
 	}
 
